@@ -61,7 +61,7 @@ namespace BP_Selroro.GraphDijkstra
         /// </summary>
         public bool setNodesFromID()
         {
-            foreach (GraphN.INode nodeInNodes in this.nodes)
+            foreach (INode nodeInNodes in this.nodes)
             {
                 if (nodeInNodes.getOutgoingEdges().Count > 0)
                 {
@@ -70,7 +70,7 @@ namespace BP_Selroro.GraphDijkstra
                         // Edges already resolved carry the ushort maximum and are skipped.
                         if (edgeInNode.getID() != System.UInt16.MaxValue)
                         {
-                            foreach (GraphN.INode node in nodes)
+                            foreach (INode node in nodes)
                             {
                                 if (node.getId() == edgeInNode.getID())
                                 {
