@@ -214,10 +214,10 @@ namespace BP_Selroro
 		{
 			if (mapaImg!=null)
 				mapaImg.Dispose();
-			System.IO.FileInfo fi=new System.IO.FileInfo("Storage Card\\BAKALARKA\\app\\mapa.jpg");
+			System.IO.FileInfo fi=new System.IO.FileInfo("Storage Card/BAKALARKA/app/mapa.jpg");
 			// Over 256000 bytes only warns; the map is still loaded.
 			if (fi.Length>256000) MessageBox.Show("Obrázek s mapou je příliš velký, změňtě ho.", "Pozor");
-			mapaImg=new Bitmap("Storage Card\\BAKALARKA\\app\\mapa.jpg");
+			mapaImg=new Bitmap("Storage Card/BAKALARKA/app/mapa.jpg");
 			return (mapaImg!=null);
 		}
 		private void findPath(INode start, INode end)
@@ -336,7 +336,7 @@ namespace BP_Selroro
 		private void loadXML()
 		{
 			ArrayList tmp=new ArrayList();
-			XmlTextReader xmlreader = new XmlTextReader("Storage Card\\BAKALARKA\\app\\graph.xml");
+			XmlTextReader xmlreader = new XmlTextReader("Storage Card/BAKALARKA/app/graph.xml");
 			xmlreader.XmlResolver = null;
 			Point p=new Point();
 			ushort id=ushort.MaxValue;
