@@ -258,6 +258,7 @@ namespace BP_Selroro
 			
 			if (!showGraph) gOff.DrawImage(mapaImg, 0,0);
 			else{
+				gOff.Dispose();
 				gOff=Graphics.FromImage(bufferedGraphics);
 				gOff.Clear(Color.White);
 			}
@@ -266,13 +267,13 @@ namespace BP_Selroro
 				INode last=null;
 				foreach (INode n in timer.PassedNodes)
 				{
-					if (last!=null) gOff.DrawLine(new Pen(Color.Red, 4), last.getCoords().X, last.getCoords().Y, n.getCoords().X, n.getCoords().Y);
+					if (last!=null) using (Pen pen=new Pen(Color.Red, 4)) gOff.DrawLine(pen, last.getCoords().X, last.getCoords().Y, n.getCoords().X, n.getCoords().Y);
 					last=n;
 				}
 				// Closes the trail from the last reached node to the current interpolated point,
 				// so the animated line grows between nodes; PassedNodes always holds at least the
 				// first node once the timer exists.
-				gOff.DrawLine(new Pen(Color.Red, 4), ((INode)timer.PassedNodes[timer.PassedNodes.Count-1]).getCoords().X, ((INode)timer.PassedNodes[timer.PassedNodes.Count-1]).getCoords().Y, timer.AX, timer.AY);
+				using (Pen pen=new Pen(Color.Red, 4)) gOff.DrawLine(pen, ((INode)timer.PassedNodes[timer.PassedNodes.Count-1]).getCoords().X, ((INode)timer.PassedNodes[timer.PassedNodes.Count-1]).getCoords().Y, timer.AX, timer.AY);
 			}
 			else {
 				if (showGraph)
@@ -284,7 +285,7 @@ namespace BP_Selroro
 			// with the source window starting at the pan offset x,y; at zoom 1.3 a 1000 px wide
 			// map fills about 769 px.
 			e.Graphics.DrawImage(bufferedGraphics, new Rectangle(0, 0, (int)(mapaImg.Width/zoomLevel), (int)(mapaImg.Height/zoomLevel)), new Rectangle(x,y, bufferedGraphics.Width, bufferedGraphics.Height), GraphicsUnit.Pixel);
-			e.Graphics.DrawString(graph.getCopyright(), new Font("Arial", 9), new SolidBrush(Color.Black),ClientSize.Width-115, ClientSize.Height-20);
+			using (Font font=new Font("Arial", 9)) using (SolidBrush brush=new SolidBrush(Color.Black)) e.Graphics.DrawString(graph.getCopyright(), font, brush,ClientSize.Width-115, ClientSize.Height-20);
 
 			bufferedGraphics.Dispose();
 			gOff.Dispose();
@@ -307,12 +308,12 @@ namespace BP_Selroro
 					{
 						if (prev!=null)
 						{
-							gOff.DrawLine(new Pen(Color.Red, 4), prev.getCoords().X, prev.getCoords().Y, n.getCoords().X, n.getCoords().Y);
+							using (Pen pen=new Pen(Color.Red, 4)) gOff.DrawLine(pen, prev.getCoords().X, prev.getCoords().Y, n.getCoords().X, n.getCoords().Y);
 						}
 						prev=n;
 					}
-					gOff.FillEllipse(new SolidBrush(Color.Blue), ((INode)path[0]).getCoords().X-3, ((INode)path[0]).getCoords().Y-3, 6,6);
-					gOff.FillEllipse(new SolidBrush(Color.Black), ((INode)path[path.Count-1]).getCoords().X-3, ((INode)path[path.Count-1]).getCoords().Y-3, 6,6);
+					using (SolidBrush brush=new SolidBrush(Color.Blue)) gOff.FillEllipse(brush, ((INode)path[0]).getCoords().X-3, ((INode)path[0]).getCoords().Y-3, 6,6);
+					using (SolidBrush brush=new SolidBrush(Color.Black)) gOff.FillEllipse(brush, ((INode)path[path.Count-1]).getCoords().X-3, ((INode)path[path.Count-1]).getCoords().Y-3, 6,6);
 				}
 		}
 		private void showNodes(Graphics gOff, Color c)
@@ -324,14 +325,14 @@ namespace BP_Selroro
 				{
 					if (adj.getNode()!=null)
 					{
-						gOff.DrawLine(new Pen(Color.Black), n.getCoords().X, n.getCoords().Y, adj.getNode().getCoords().X, adj.getNode().getCoords().Y);
+						using (Pen pen=new Pen(Color.Black)) gOff.DrawLine(pen, n.getCoords().X, n.getCoords().Y, adj.getNode().getCoords().X, adj.getNode().getCoords().Y);
 					}
 				}
 			}
 		}
 		private void drawNode(Graphics gOff, INode n, Color c)
 		{
-			gOff.FillEllipse(new SolidBrush(c), new Rectangle(n.getCoords().X-3, n.getCoords().Y-3, 6, 6));
+			using (SolidBrush brush=new SolidBrush(c)) gOff.FillEllipse(brush, new Rectangle(n.getCoords().X-3, n.getCoords().Y-3, 6, 6));
 		}
 		private void loadXML()
 		{
@@ -486,11 +487,11 @@ namespace BP_Selroro
 
 			foreach (INode n in graph)
 			{
-				// The point is shifted by the pan offset and 15 px upward, and only nodes closer
-				// than 20 units count; with none in range the result is null.
-				if (Distances.Distance2D(new Point(x+coord.X, y+coord.Y-15),n.getCoords())<20)
+				// The point 15 px upward is scaled by the zoom level and shifted by the pan offset,
+				// and only nodes closer than 20 units count; with none in range the result is null.
+				if (Distances.Distance2D(new Point(x+(int)(coord.X*zoomLevel), y+(int)((coord.Y-15)*zoomLevel)),n.getCoords())<20)
 				{
-					dist=Distances.Distance2D(new Point(x+coord.X, y+coord.Y-15),n.getCoords());
+					dist=Distances.Distance2D(new Point(x+(int)(coord.X*zoomLevel), y+(int)((coord.Y-15)*zoomLevel)),n.getCoords());
 					if (dist<maxDist)
 					{
 						max=n;
@@ -598,7 +599,7 @@ namespace BP_Selroro
 			if (!((TimerDDA)sender).animate() )
 			{
 				((TimerDDA)sender).Enabled=false;
-				sender=null;
+				timer=null;
 				Invalidate();
 			}else
 				Refresh();

@@ -11,7 +11,7 @@ namespace BP_Selroro
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             Application.Run(new MainFrame());

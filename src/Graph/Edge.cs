@@ -24,6 +24,7 @@ namespace BP_Selroro.Graph
         {
             this.node = node;
             this.cost = cost;
+            this.idNode = 65535;
         }
 
         /// <summary>

@@ -66,9 +66,8 @@ namespace BP_Selroro.Graph
             var other = obj as INode;
             if (other != null)
             {
-                // Equality rests on equal hash codes, so two nodes whose coords and id happen to
-                // hash alike also count as equal.
-                if (this.GetHashCode() == other.GetHashCode())
+                // Equal coords and id make equal nodes.
+                if (this.coords == other.getCoords() && this.id == other.getId())
                 {
                     return true;
                 }

@@ -13,6 +13,7 @@ namespace BP_Selroro.GraphN
         {
             this.node = node;
             this.cost = cost;
+            this.idNode = UInt16.MaxValue;
         }
 
         /// <summary>

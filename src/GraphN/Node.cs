@@ -75,9 +75,8 @@ namespace BP_Selroro.GraphN
                 return false;
             }
 
-            // Equality rests on hash codes, built from coordinates and id, so two distinct nodes
-            // with colliding hashes compare equal.
-            if (this.GetHashCode() == node.GetHashCode())
+            // Equal coordinates and id make equal nodes.
+            if (this.coords == node.getCoords() && this.id == node.getId())
             {
                 return true;
             }

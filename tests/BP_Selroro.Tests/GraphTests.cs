@@ -57,6 +57,14 @@ namespace BP_Selroro.Tests
             IEdge dangling = (IEdge)find(graph, 3).getOutgoingEdges()[0];
             Assert.Null(dangling.getNode());
             Assert.Equal(9, dangling.getID());
+
+            // An edge built from its node keeps it, also beside a node with id 0.
+            INode zero = new Node(0, Point.Empty), one = new Node(1, new Point(10, 0));
+            zero.setOutgoingEdge(new[] { new Edge(one, 4) });
+            ADTGraph linked = new ADTGraph();
+            linked.setNodes(new[] { zero, one });
+            Assert.True(linked.setNodesFromID());
+            Assert.Same(one, ((IEdge)zero.getOutgoingEdges()[0]).getNode());
         }
 
         [Fact]
@@ -76,7 +84,8 @@ namespace BP_Selroro.Tests
         [Fact]
         public void PriorityQueueGivesTheNearestNodeFirstAlsoAfterUpdate()
         {
-            INode a = new Node(1, Point.Empty), b = new Node(2, Point.Empty), c = new Node(3, Point.Empty);
+            // a and c are different nodes whose hash codes are alike.
+            INode a = new Node(74, Point.Empty), b = new Node(2, Point.Empty), c = new Node(1, new Point(0, 1));
             a.setDistance(5);
             b.setDistance(3);
             c.setDistance(9);

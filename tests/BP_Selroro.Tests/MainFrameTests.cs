@@ -50,11 +50,12 @@ namespace BP_Selroro.Tests
         }
 
         /// <summary>
-        /// The form takes the point 15 px above the pointer, shifted by the pan offset.
+        /// The form takes the point 15 px above the pointer, scaled by the zoom level and shifted by the pan offset.
         /// </summary>
         private void doubleClickAt(int mapX, int mapY)
         {
-            Cursor.Position = new Point(mapX - get<int>("x"), mapY - get<int>("y") + 15);
+            float zoom = get<float>("zoomLevel");
+            Cursor.Position = new Point((int)((mapX - get<int>("x")) / zoom), (int)((mapY - get<int>("y")) / zoom) + 15);
             raise("OnDoubleClick", EventArgs.Empty);
         }
 
@@ -118,6 +119,12 @@ namespace BP_Selroro.Tests
             Assert.True(get<TrackBar>("trackBarZoom").Visible);
             get<TrackBar>("trackBarZoom").Value = 13;
             Assert.Equal(1.3f, get<float>("zoomLevel"));
+
+            click("menuItemFindPath");
+            doubleClickAt(100, 100);
+            drag(300, 300, 0, 100);
+            doubleClickAt(450, 350);
+            Assert.Equal(new[] { 1, 2, 5 }, get<ArrayList>("path").Cast<INode>().Select(n => (int)n.getId()));
         }
 
         [Fact]
