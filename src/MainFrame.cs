@@ -21,8 +21,8 @@ namespace BP_Selroro
 		private System.ComponentModel.IContainer components = null;
 		
 		
-		private MenuItem menuItem1;
-		private MenuItem menuItem2;
+		private MenuItem menuItemMap;
+		private MenuItem menuItemSettings;
 		private Image mapaImg = null;
 		private MenuItem menuItemShowGraph;
 		private bool showGraph = false;
@@ -70,10 +70,10 @@ namespace BP_Selroro
 		private void InitializeComponent()
 		{
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.menuItemMap = new System.Windows.Forms.MenuItem();
 			this.menuItemZoomBar = new System.Windows.Forms.MenuItem();
 			this.menuAnimation = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
+			this.menuItemSettings = new System.Windows.Forms.MenuItem();
 			this.menuItemShowGraph = new System.Windows.Forms.MenuItem();
 			this.menuItemFindPath = new System.Windows.Forms.MenuItem();
 			this.menuItemRandomPath = new System.Windows.Forms.MenuItem();
@@ -86,38 +86,38 @@ namespace BP_Selroro
 			// 
 			// mainMenu1
 			// 
-			this.mainMenu1.MenuItems.Add(this.menuItem1);
-			this.mainMenu1.MenuItems.Add(this.menuItem2);
+			this.mainMenu1.MenuItems.Add(this.menuItemMap);
+			this.mainMenu1.MenuItems.Add(this.menuItemSettings);
 			// 
-			// menuItem1
+			// menuItemMap
 			// 
-			this.menuItem1.MenuItems.Add(this.menuItemZoomBar);
-			this.menuItem1.MenuItems.Add(this.menuAnimation);
-			this.menuItem1.Text = "Mapa";
+			this.menuItemMap.MenuItems.Add(this.menuItemZoomBar);
+			this.menuItemMap.MenuItems.Add(this.menuAnimation);
+			this.menuItemMap.Text = "Mapa";
 			// 
 			// menuItemZoomBar
 			// 
 			this.menuItemZoomBar.Text = "Zoom";
-			this.menuItemZoomBar.Click += new System.EventHandler(this.menuItemZoomOut_Click);
+			this.menuItemZoomBar.Click += new System.EventHandler(this.menuItemZoomBar_Click);
 			// 
 			// menuAnimation
 			// 
 			this.menuAnimation.Text = "Animace";
-			this.menuAnimation.Click += new System.EventHandler(this.menuItem3_Click_1);
+			this.menuAnimation.Click += new System.EventHandler(this.menuAnimation_Click);
 			// 
-			// menuItem2
+			// menuItemSettings
 			// 
-			this.menuItem2.MenuItems.Add(this.menuItemShowGraph);
-			this.menuItem2.MenuItems.Add(this.menuItemFindPath);
-			this.menuItem2.MenuItems.Add(this.menuItemRandomPath);
-			this.menuItem2.MenuItems.Add(this.menuItemInfo);
-			this.menuItem2.MenuItems.Add(this.menuItemAnimationSpeed);
-			this.menuItem2.Text = "Nastavení";
+			this.menuItemSettings.MenuItems.Add(this.menuItemShowGraph);
+			this.menuItemSettings.MenuItems.Add(this.menuItemFindPath);
+			this.menuItemSettings.MenuItems.Add(this.menuItemRandomPath);
+			this.menuItemSettings.MenuItems.Add(this.menuItemInfo);
+			this.menuItemSettings.MenuItems.Add(this.menuItemAnimationSpeed);
+			this.menuItemSettings.Text = "Nastavení";
 			// 
 			// menuItemShowGraph
 			// 
 			this.menuItemShowGraph.Text = "Vykresli graf";
-			this.menuItemShowGraph.Click += new System.EventHandler(this.menuItem3_Click);
+			this.menuItemShowGraph.Click += new System.EventHandler(this.menuItemShowGraph_Click);
 			// 
 			// menuItemFindPath
 			// 
@@ -423,7 +423,7 @@ namespace BP_Selroro
 			xmlreader = null;
 		}
 
-		private void menuItem3_Click(object sender, System.EventArgs e)
+		private void menuItemShowGraph_Click(object sender, System.EventArgs e)
 		{
 			showGraph=!showGraph;
 			menuItemShowGraph.Checked=showGraph;
@@ -554,7 +554,7 @@ namespace BP_Selroro
 			Invalidate();
 
 		}
-		private void menuItemZoomOut_Click(object sender, System.EventArgs e)
+		private void menuItemZoomBar_Click(object sender, System.EventArgs e)
 		{
 			trackBarZoom.Visible=!trackBarZoom.Visible;
 		}
@@ -571,7 +571,7 @@ namespace BP_Selroro
 			Invalidate();
 		}
 
-		private void menuItem3_Click_1(object sender, System.EventArgs e)
+		private void menuAnimation_Click(object sender, System.EventArgs e)
 		{
 			// Animation needs at least two nodes, as TimerDDA reads path[1] on creation; a second
 			// click stops it.
