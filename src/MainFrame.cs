@@ -478,11 +478,11 @@ namespace BP_Selroro
 			return (x+X>=0 && y+Y>=0 && (x+X<= (mapaImg.Width/zoomLevel)-(resolutionQVGA.X/zoomLevel) && (y+Y<= ((mapaImg.Height)/zoomLevel)-(resolutionQVGA.Y/zoomLevel))));
 		}
 
-		private INode getClostestNode(Point coord)
+		private INode getClosestNode(Point coord)
 		{
 			double dist=double.PositiveInfinity;
-			double maxDist=double.PositiveInfinity;
-			INode max=null;
+			double closestDist=double.PositiveInfinity;
+			INode closest=null;
 
 
 			foreach (INode n in graph)
@@ -492,14 +492,14 @@ namespace BP_Selroro
 				if (Distances.Distance2D(new Point(x+(int)(coord.X*zoomLevel), y+(int)((coord.Y-15)*zoomLevel)),n.getCoords())<20)
 				{
 					dist=Distances.Distance2D(new Point(x+(int)(coord.X*zoomLevel), y+(int)((coord.Y-15)*zoomLevel)),n.getCoords());
-					if (dist<maxDist)
+					if (dist<closestDist)
 					{
-						max=n;
-						maxDist=dist;
+						closest=n;
+						closestDist=dist;
 					}
 				}
 			}
-			return max;
+			return closest;
 		}
 		private void menuItemFindPath_Click(object sender, System.EventArgs e)
 		{
@@ -544,10 +544,10 @@ namespace BP_Selroro
 		{
 			if (BfindPath){
 				if (currentNode==null)
-					currentNode=getClostestNode(new Point(Control.MousePosition.X , Control.MousePosition.Y));
-				else if (currentNode != getClostestNode(new Point(Control.MousePosition.X , Control.MousePosition.Y)))
+					currentNode=getClosestNode(Control.MousePosition);
+				else if (currentNode != getClosestNode(Control.MousePosition))
 				{
-					findPath(currentNode,getClostestNode(new Point(Control.MousePosition.X , Control.MousePosition.Y)));
+					findPath(currentNode,getClosestNode(Control.MousePosition));
 					currentNode=null;
 				}
 			}
