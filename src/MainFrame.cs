@@ -465,17 +465,17 @@ namespace BP_Selroro
 				}
 			}
 		}
-		private bool isInRangeX(int X)
+		private bool isInRangeX(int dx)
 		{
-			return (x+X>=0 && x+X<= (mapaImg.Width/zoomLevel)-(resolutionQVGA.X/zoomLevel));
+			return (x+dx>=0 && x+dx<= (mapaImg.Width/zoomLevel)-(resolutionQVGA.X/zoomLevel));
 		}
-		private bool isInRangeY(int Y)
+		private bool isInRangeY(int dy)
 		{
-			return (y+Y>=0 && y+Y<= ((mapaImg.Height)/zoomLevel)-(resolutionQVGA.Y/zoomLevel));
+			return (y+dy>=0 && y+dy<= ((mapaImg.Height)/zoomLevel)-(resolutionQVGA.Y/zoomLevel));
 		}
-		private bool isInRange(int X, int Y)
+		private bool isInRange(int dx, int dy)
 		{
-			return (x+X>=0 && y+Y>=0 && (x+X<= (mapaImg.Width/zoomLevel)-(resolutionQVGA.X/zoomLevel) && (y+Y<= ((mapaImg.Height)/zoomLevel)-(resolutionQVGA.Y/zoomLevel))));
+			return (x+dx>=0 && y+dy>=0 && (x+dx<= (mapaImg.Width/zoomLevel)-(resolutionQVGA.X/zoomLevel) && (y+dy<= ((mapaImg.Height)/zoomLevel)-(resolutionQVGA.Y/zoomLevel))));
 		}
 
 		private INode getClosestNode(Point coord)
