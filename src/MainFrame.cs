@@ -336,51 +336,49 @@ namespace BP_Selroro
 		}
 		private void loadXML()
 		{
-			ArrayList tmp=new ArrayList();
+			ArrayList nodes=new ArrayList();
 			XmlTextReader xmlreader = new XmlTextReader("Storage Card/BAKALARKA/app/graph.xml");
 			xmlreader.XmlResolver = null;
 			Point p=new Point();
 			ushort id=ushort.MaxValue;
-			ushort cid=0;
-			XmlNodeType xmlNodeType;
+			ushort edgeId=0;
 			INode n=null;
-			ArrayList cste=new ArrayList();
-			ushort c;
+			ArrayList edges=new ArrayList();
+			ushort cost;
 
 			double scale=1d;
 			string copyright="-";
 			while (xmlreader.Read())
 			{
-				xmlNodeType = xmlreader.NodeType;
 				if (xmlreader.NodeType == XmlNodeType.Element)
 				{
-					if (xmlreader.Name.ToString().Equals("scale"))
+					if (xmlreader.Name.Equals("scale"))
 					{
 						xmlreader.Read();
 						scale=Double.Parse(xmlreader.Value, System.Globalization.CultureInfo.InvariantCulture);
 					}
-					if (xmlreader.Name.ToString().Equals("copy"))
+					if (xmlreader.Name.Equals("copy"))
 					{
 						xmlreader.Read();
 						copyright=xmlreader.Value;
 					}
-					if (xmlreader.Name.ToString().Equals("N"))
+					if (xmlreader.Name.Equals("N"))
 					{
 						xmlreader.Read();
 						// Node data (id, x, y) is read until the ES element; a node is created
 						// only when y is seen, so id and x must come before y.
-						while (!xmlreader.Name.ToString().Equals("ES"))
+						while (!xmlreader.Name.Equals("ES"))
 						{
-							if (xmlreader.NodeType==XmlNodeType.Element && xmlreader.Name.ToString().Equals("id"))
+							if (xmlreader.NodeType==XmlNodeType.Element && xmlreader.Name.Equals("id"))
 							{
 								xmlreader.Read();
 								id=Convert.ToUInt16(xmlreader.Value);
-								cste=new ArrayList();
-							}else if ((xmlreader.NodeType==XmlNodeType.Element) && (xmlreader.Name.ToString().Equals("x")))
+								edges=new ArrayList();
+							}else if ((xmlreader.NodeType==XmlNodeType.Element) && (xmlreader.Name.Equals("x")))
 							{
 								xmlreader.Read();
 								p.X=Convert.ToInt32(xmlreader.Value);
-							}else if ((xmlreader.NodeType==XmlNodeType.Element) && (xmlreader.Name.ToString().Equals("y")))
+							}else if ((xmlreader.NodeType==XmlNodeType.Element) && (xmlreader.Name.Equals("y")))
 							{
 								xmlreader.Read();
 								p.Y=Convert.ToInt32(xmlreader.Value);
@@ -388,35 +386,32 @@ namespace BP_Selroro
 							}
 
 							xmlreader.Read();
-							xmlNodeType = xmlreader.NodeType;
 						}
 						// Cteni EDGE
-						while (!xmlreader.Name.ToString().Equals("N"))
+						while (!xmlreader.Name.Equals("N"))
 						{
-							if (xmlreader.NodeType==XmlNodeType.Element && xmlreader.Name.ToString().Equals("id"))
+							if (xmlreader.NodeType==XmlNodeType.Element && xmlreader.Name.Equals("id"))
 							{
 								xmlreader.Read();
-								cid=Convert.ToUInt16(xmlreader.Value);
-							}else if ((xmlreader.NodeType==XmlNodeType.Element) && (xmlreader.Name.ToString().Equals("cos")))
+								edgeId=Convert.ToUInt16(xmlreader.Value);
+							}else if ((xmlreader.NodeType==XmlNodeType.Element) && (xmlreader.Name.Equals("cos")))
 							{
 								xmlreader.Read();
-								c=Convert.ToUInt16(float.Parse(xmlreader.Value, System.Globalization.CultureInfo.InvariantCulture));
-								cste.Add(new Edge(cid, c));
+								cost=Convert.ToUInt16(float.Parse(xmlreader.Value, System.Globalization.CultureInfo.InvariantCulture));
+								edges.Add(new Edge(edgeId, cost));
 							}
 							xmlreader.Read();
-							xmlNodeType = xmlreader.NodeType;
 						}
 						// A new edge list starts only at a node id, so edges read before it would
 						// join the previous node's list.
-						n.setOutgoingEdge(cste);
-						tmp.Add(n);
+						n.setOutgoingEdge(edges);
+						nodes.Add(n);
 					}
 				}
 			}
 			graph.setInfo(scale, copyright);
-			graph.setNodes(tmp);
-			// Called after setNodes, presumably to link edges that hold only target ids to their
-			// node objects.
+			graph.setNodes(nodes);
+			// Links the edges, which hold only target ids, to their node objects.
 			graph.setNodesFromID();
 
 			xmlreader.Close();

@@ -17,11 +17,11 @@ namespace BP_Selroro.Tests
             ArrayList nodes = new ArrayList();
             for (ushort id = 1; id <= count; id++)
             {
-                ArrayList cste = new ArrayList();
+                ArrayList outgoing = new ArrayList();
                 foreach (int[] e in edges)
-                    if (e[0] == id) cste.Add(new Edge((ushort)e[1], (ushort)e[2]));
+                    if (e[0] == id) outgoing.Add(new Edge((ushort)e[1], (ushort)e[2]));
                 INode n = new Node(id, new Point(10 * id, 0));
-                n.setOutgoingEdge(cste);
+                n.setOutgoingEdge(outgoing);
                 nodes.Add(n);
             }
             ADTGraph graph = new ADTGraph();
