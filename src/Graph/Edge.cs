@@ -24,7 +24,7 @@ namespace BP_Selroro.Graph
         {
             this.node = node;
             this.cost = cost;
-            this.idNode = 65535;
+            this.idNode = UInt16.MaxValue;
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace BP_Selroro.Graph
             {
                 this.node = node;
                 // 65535 marks the id as resolved, so later resolution passes skip this link.
-                this.idNode = 65535;
+                this.idNode = UInt16.MaxValue;
                 return true;
             }
             else

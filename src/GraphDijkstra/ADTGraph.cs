@@ -98,7 +98,7 @@ namespace BP_Selroro.GraphDijkstra
                     {
                         // A link already resolved (id 65535) is skipped, so running this again
                         // does nothing to it.
-                        if (edge.getID() != 65535)//ak id nieje nedefinovane
+                        if (edge.getID() != ushort.MaxValue)//ak id nieje nedefinovane
                         {
                             foreach (INode node2 in nodes)
                             {
