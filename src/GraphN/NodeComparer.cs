@@ -34,9 +34,7 @@ namespace BP_Selroro.GraphN
                 throw new System.ArgumentException("Objekt neni typu INode");
             }
 
-            // The cast throws InvalidCastException if the node does not also implement IComparable
-            // of INode.
-            return ((IComparable<INode>)value1).CompareTo(value2);
+            return value1.CompareTo(value2);
         }
     }
 }
