@@ -38,7 +38,7 @@ namespace BP_Selroro.GraphDijkstra
         }
 
         /// <summary>
-        /// metoda na preverzu do sirky daneho grafu a kopirovania jeho Nodov do pola nodes
+        /// metoda na preverzu do hlbky daneho grafu a kopirovania jeho Nodov do pola nodes
         /// </summary>
         private void discoverGraph()
         {
@@ -51,17 +51,17 @@ namespace BP_Selroro.GraphDijkstra
                 {
                     if (!visited.Contains(edge.getNode().getId()))
                     {
-                        this.bfs(edge.getNode());
+                        this.dfs(edge.getNode());
                     }
                 }
             }
         }
 
         /// <summary>
-        /// metoda na preverzu do sirky daneho grafu a kopirovania jeho Nodov do pola nodes
+        /// metoda na preverzu do hlbky daneho grafu a kopirovania jeho Nodov do pola nodes
         /// </summary>
         /// <param name="node"> aktualny objekt</param>
-        private void bfs(INode node)
+        private void dfs(INode node)
         {
             visited.Add(node.getId());
             nodes.Add(node);
@@ -69,7 +69,7 @@ namespace BP_Selroro.GraphDijkstra
             {
                 if (!visited.Contains(edge.getNode().getId()))
                 {
-                    this.bfs(edge.getNode());
+                    this.dfs(edge.getNode());
                 }
             }
         }
