@@ -19,7 +19,7 @@ namespace BP_Selroro.GraphDijkstra
 		private float yIncrement;
 		private float x;
 		private float y;
-		private float k=0f;
+		private float step=0f;
 
 		private ArrayList path;
 		private int currentNode;
@@ -37,7 +37,7 @@ namespace BP_Selroro.GraphDijkstra
 		private void init()
 		{
 			passedNodes.Add(path[currentNode]);
-			k=0;
+			step=0;
 			xa=((INode)path[currentNode]).getCoords().X;
 			ya=((INode)path[currentNode]).getCoords().Y;
 			xb=((INode)path[currentNode+1]).getCoords().X;
@@ -58,7 +58,7 @@ namespace BP_Selroro.GraphDijkstra
 		{
 			// After the last step of a segment the next one starts, as long as a following node
 			// exists.
-			if (k==steps)
+			if (step==steps)
 			{
 				currentNode++;
 				if (currentNode+1<path.Count)
@@ -71,9 +71,9 @@ namespace BP_Selroro.GraphDijkstra
 				Enabled=false;
 				return false;
 			}else{
-				if (k<steps)
+				if (step<steps)
 				{
-					k=k+1;
+					step=step+1;
 					x=x+xIncrement;
 					y=y+yIncrement;
 					// Adding 0.5 before the int cast rounds non-negative coordinates to the
