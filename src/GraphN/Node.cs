@@ -89,9 +89,8 @@ namespace BP_Selroro.GraphN
             int hash = 7;
 
             hash = 73 * hash + this.coords.GetHashCode();
-            // Ids up to 65535 fit in int without sign issues; the multiply may overflow and wrap,
-            // which is harmless for hashing.
-            hash = 73 * hash + (int)this.id;
+            // The multiply may overflow and wrap, which is harmless for hashing.
+            hash = 73 * hash + this.id;
 
             return hash;
         }
