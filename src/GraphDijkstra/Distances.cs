@@ -19,12 +19,10 @@ namespace BP_Selroro.GraphDijkstra
         /// <returns>vzdialenost dvoch bodov</returns>
         public static int Distance2D(int x1, int y1, int x2, int y2) //euklidovska
         {
-            int wayDist = 0;
             double xp = Math.Pow(x2 - x1, 2);
             double yp = Math.Pow(y2 - y1, 2);
             double wp = xp + yp;
-            wayDist = (int)Math.Sqrt(wp);
-            return wayDist;
+            return (int)Math.Sqrt(wp);
         }
 
         /// <summary>
